@@ -15,20 +15,20 @@ public class PlayerMt : MonoBehaviour
     protected bool strLeft, strRight, Jamp;
     private void OnCollisionEnter(Collision collision)
     {
-        if (collision.collider.tag == "obstacle")
+        if (collision.collider.tag == "obstacle" && enabled)
         {
             Gm.EndGame();
             score.text = "You lose!";
             score2.text = "You lose!";
         }
 
-        if (collision.collider.tag == "midle")
+        if (collision.collider.tag == "midle" && enabled)
         {
             score.text = "Half way!";
             score2.text = "Half way!";
         }
 
-        if (collision.collider.tag == "fin") { 
+        if (collision.collider.tag == "fin" && enabled) { 
             Gm.EndGame();
             score.text = "You win!";
             score2.text = "You win!";
@@ -56,7 +56,7 @@ public class PlayerMt : MonoBehaviour
         }
         // GetKeyDown is true for one frame only; the flag holds it until the next physics step
         // consumes it.
-        if (Input.GetKeyDown("space"))
+        if (Input.GetKeyDown("space") && rb.velocity.y == 0)
         {
             Jamp = true;
         }
