@@ -15,20 +15,21 @@ public class PlayerMt : MonoBehaviour
     protected bool strLeft, strRight, Jamp;
     private void OnCollisionEnter(Collision collision)
     {
-        if (collision.collider.tag == "obstacle" && enabled)
+        if (!enabled) { return; }
+        if (collision.collider.tag == "obstacle")
         {
             Gm.EndGame();
             score.text = "You lose!";
             score2.text = "You lose!";
         }
 
-        if (collision.collider.tag == "midle" && enabled)
+        if (collision.collider.tag == "midle")
         {
             score.text = "Half way!";
             score2.text = "Half way!";
         }
 
-        if (collision.collider.tag == "fin" && enabled) { 
+        if (collision.collider.tag == "fin") { 
             Gm.EndGame();
             score.text = "You win!";
             score2.text = "You win!";
