@@ -12,7 +12,7 @@ public class PlayerMt : MonoBehaviour
     public Text score2;
 
 
-    protected bool strLeft, strRight, Jamp;
+    protected bool strLeft, strRight, jump;
     private void OnCollisionEnter(Collision collision)
     {
         if (!enabled) { return; }
@@ -59,7 +59,7 @@ public class PlayerMt : MonoBehaviour
         // consumes it.
         if (Input.GetKeyDown("space") && rb.velocity.y == 0)
         {
-            Jamp = true;
+            jump = true;
         }
         // Falling below -5 on y counts as a loss, and this repeats every frame while below.
         if (transform.position.y < -5) {
@@ -82,10 +82,10 @@ public class PlayerMt : MonoBehaviour
         {
             rb.AddForce(strafeSpeed * Time.deltaTime, 0, 0, ForceMode.VelocityChange);
         }
-        if (Jamp)
+        if (jump)
         {
             rb.AddForce(Vector3.up * jumpforce, ForceMode.Impulse);
-            Jamp = false;
+            jump = false;
         }
     }
 
