@@ -12,11 +12,11 @@ public class GameManager : MonoBehaviour
         // but collision callbacks still fire.
         mt.enabled = false;
         // The string must match the method name exactly, since Invoke looks the method up by name;
-        // renaming RestarLevel silently stops the restart.
-        Invoke("RestarLevel", levelRestartDelay);
+        // renaming RestartLevel silently stops the restart.
+        Invoke("RestartLevel", levelRestartDelay);
     }
 
-    private void RestarLevel()
+    private void RestartLevel()
     {
     SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
     }
